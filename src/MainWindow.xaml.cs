@@ -1609,6 +1609,11 @@ namespace PSU_Load_Calculation
 
             Load_Settings.Initialize();
 
+            // The checkboxes saved by Settings_Save_Checkbox are restored before the first test
+            // is calculated.
+            Connector_12V_2x6_Present_CheckBox.IsChecked = Properties.Settings.Default.Connector_12V_2x6_Present_CheckBox;
+            Group_Regulation_Checkbox.IsChecked = Properties.Settings.Default.Group_Regulation_Checkbox;
+
             SelectLoadPerTest(null, null);
 
             // Debug mode is read last, so errors during start-up are never shown in a message box.
@@ -1819,7 +1824,6 @@ namespace PSU_Load_Calculation
             {
                 FileInfo fi_savetest = new FileInfo(FilenamePath);
 
-                ExcelPackage.License.SetNonCommercialOrganization("Cydelin");
                 ExcelPackage ExcelPkg = new ExcelPackage(fi_savetest);
                 var wsTest = ExcelPkg.Workbook.Worksheets.FirstOrDefault();
                 // Dimension is null on an empty worksheet, which throws here and leaves the
@@ -2156,7 +2160,6 @@ namespace PSU_Load_Calculation
         {
             try
             {
-                ExcelPackage.License.SetNonCommercialOrganization("Cydelin");
                 EnsureSavesTestsPathExists();
                 var dt = DateTime.Now;
                 string Date = "dd,MM,yyyy,HH,mm,ss";
@@ -2219,7 +2222,7 @@ namespace PSU_Load_Calculation
                 openFileDialog.InitialDirectory = Application.StartupPath + @"\saves\";
                 openFileDialog.Filter = "CL Test Load files|*.xls;*.xlsx;*.str";
                 openFileDialog.RestoreDirectory = true;
-                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     string CL_Filepath = openFileDialog.FileName;
                     // This text loader duplicates the drop handler's. Any change to the save
