@@ -192,7 +192,7 @@ namespace PSU_Load_Calculation
 
         private void NumberValidationTextBox(object sender, TextCompositionEventArgs e)
         {
-            var regex = new Regex("[^0-9]-");
+            var regex = new Regex("[^0-9.-]+");
 
             e.Handled = regex.IsMatch(e.Text);
         }
@@ -1487,7 +1487,7 @@ namespace PSU_Load_Calculation
                     load3V_result = load3V_if_limited_by_sustained * n_test3 * Percentage;
                     load5VSB_result = VSB_Rail_Max_Amps * n_test3 * Percentage;
                 }
-                else if (n_test2 >= 1)
+                else if (n_test3 >= 1)
                 {
                     load12V1_result = load12V1_if_limited_by_sustained * Percentage;
                     load12V2_result = load12V2_if_limited_by_sustained * Percentage;
@@ -1747,9 +1747,8 @@ namespace PSU_Load_Calculation
 			                    int n;
 			                    if (CLFile_Version == 0)
 			                    {
-				                    // The first line of each row is the row counter. It is parsed
-				                    // to check the format but not stored, so loaded rows keep the
-				                    // default Count.
+				                    // The first line of each row is the row counter, kept as the
+				                    // row's Count.
 				                    n = Convert.ToInt32(tr.ReadLine(), CultureInfo.InvariantCulture);
 			                    }
 			                    else
@@ -1770,6 +1769,7 @@ namespace PSU_Load_Calculation
 			                    {
 				                    _CL_Tests_Class_Load_List.Add(new CL_Tests_Class_Load
 				                    {
+					                    Count = n,
 					                    Main_Rail1 = CL_Load_12V1,
 					                    Main_Rail2 = CL_Load_12V2,
 					                    Rail_5V = CL_Load_5V,
@@ -2077,8 +2077,7 @@ namespace PSU_Load_Calculation
 
         public static string PrintAllProperties_Of_A_Class_Of_Objects(object obj)
         {
-            // Properties are always taken from CLTestLoadLevels, whatever type obj is.
-            PropertyInfo[] properties = typeof(CLTestLoadLevels).GetProperties();
+            PropertyInfo[] properties = obj.GetType().GetProperties();
             var sb = new StringBuilder();
 
             foreach (var property in properties)
@@ -2259,6 +2258,7 @@ namespace PSU_Load_Calculation
                             {
                                 _CL_Tests_Class_Load_List.Add(new CL_Tests_Class_Load
                                 {
+                                    Count = n,
                                     Main_Rail1 = CL_Load_12V1,
                                     Main_Rail2 = CL_Load_12V2,
                                     Rail_5V = CL_Load_5V,
