@@ -236,7 +236,7 @@ namespace PSU_Load_Calculation
 
 		            // Index 0 of the light-load list is the 2% box. Writing it raises that box's
 		            // TextChanged. The transient boxes are refreshed from the same rating.
-		            Load_Levels_Light[0].Text = Load_level_2_Percent.ToString();
+		            Load_Levels_Light[0].Text = Load_level_2_Percent.ToString(CultureInfo.InvariantCulture);
 		            Transient_Selection_Radio_Button_Change(null, null);
 		            Transient_Load_Calculations();
 	            }
@@ -2119,7 +2119,7 @@ namespace PSU_Load_Calculation
                     // Get each property name and value for the current structure object
                     foreach (var property in test.GetProperties())
                     {
-                        tw_files.WriteLine(property.GetValue(_structure, null));
+                        tw_files.WriteLine(Convert.ToString(property.GetValue(_structure, null), CultureInfo.InvariantCulture));
                     }
                 }
 
