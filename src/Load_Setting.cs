@@ -503,7 +503,7 @@ namespace PSU_Load_Calculation
         }
 
         /// <summary>
-        /// Resets mode, range, levels and totals to a starting state and raises 25 notifications,
+        /// Resets mode, range, levels and totals to a starting state and raises 26 notifications,
         /// one per assignment. Per-channel range flags are left as they are; Initialize_Load_States
         /// handles those.
         /// </summary>
@@ -531,6 +531,7 @@ namespace PSU_Load_Calculation
             Load_Level4b = 0;
             Load_Level5b = 0;
             Load_Level1c = 0;
+            Load_Level1d = 0;
             Load_Level1e = 0;
             // Totals are cleared together with the levels. The class never recomputes them, so
             // clearing only the levels would leave stale sums on screen.
@@ -543,8 +544,8 @@ namespace PSU_Load_Calculation
         }
 
         /// <summary>
-        /// Clears per-channel range flags, leaving the triples it covers with no range selected. It
-        /// raises 36 notifications. Mode, the three global range flags and all levels keep their
+        /// Clears per-channel range flags, leaving every triple with no range selected. It
+        /// raises 39 notifications. Mode, the three global range flags and all levels keep their
         /// values.
         /// </summary>
         public void Initialize_Load_States()
@@ -582,6 +583,9 @@ namespace PSU_Load_Calculation
             Load_Range_High1c = false;
             Load_Range_Mid1c = false;
             Load_Range_Low1c = false;
+            Load_Range_High1d = false;
+            Load_Range_Mid1d = false;
+            Load_Range_Low1d = false;
             Load_Range_High1e = false;
             Load_Range_Mid1e = false;
             Load_Range_Low1e = false;

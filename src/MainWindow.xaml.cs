@@ -507,7 +507,7 @@ namespace PSU_Load_Calculation
                             break;
                         case 19:
                             Load_5V = 50d;
-                            Load_33V = 33.3d;
+                            Load_33V = 33d;
                             Load_VSB = Convert.ToDouble(Load_Level_VSB8.Text, CultureInfo.InvariantCulture) * VSB_Voltage;
                             Load_12V1 = (Convert.ToDouble(Load_Levels_Normal[10].Text, CultureInfo.InvariantCulture) * Rail_12V_Test_Percentage - Load_5V - Load_33V - Load_VSB) / 2d;
                             Load_12V2 = Convert.ToDouble(Load_Levels_Normal[10].Text, CultureInfo.InvariantCulture) * Rail_12V_Test_Percentage - Load_5V - Load_33V - Load_VSB - Load_12V1;
@@ -1735,7 +1735,7 @@ namespace PSU_Load_Calculation
 	                    // ".STR" or ".XLSX" match neither branch and nothing is loaded.
 	                    if (CL_Filepath.Substring(CL_Filepath.Length - 3) == "str")
 	                    {
-		                    TextReader tr = new StreamReader(CL_Filepath);
+		                    using TextReader tr = new StreamReader(CL_Filepath);
 		                    _CL_Tests_Class_Load_List.ClearAll();
 		                    // A text save is seven lines per row followed by fifteen settings
 		                    // lines. A 50-line file gives (50 - 15) / 7 = 5 rows, and integer
@@ -1824,7 +1824,7 @@ namespace PSU_Load_Calculation
             {
                 FileInfo fi_savetest = new FileInfo(FilenamePath);
 
-                ExcelPackage ExcelPkg = new ExcelPackage(fi_savetest);
+                using ExcelPackage ExcelPkg = new ExcelPackage(fi_savetest);
                 var wsTest = ExcelPkg.Workbook.Worksheets.FirstOrDefault();
                 // Dimension is null on an empty worksheet, which throws here and leaves the
                 // current table untouched.
@@ -2106,10 +2106,9 @@ namespace PSU_Load_Calculation
                 EnsureSavesTestsPathExists();
                 var dt = DateTime.Now;
                 string Date = "dd,MM,yyyy,HH,mm,ss";
-                TextWriter tw_files;
                 // The file name holds the date and time with commas as separators, so saves sort
                 // by day first, not by time.
-                tw_files = new StreamWriter(Application.StartupPath + @"\saves\_Date_" + dt.ToString(Date) + ".str");
+                using TextWriter tw_files = new StreamWriter(Application.StartupPath + @"\saves\_Date_" + dt.ToString(Date) + ".str");
 
                 var test = typeof(CL_Tests_Class_Load);
                 // Each row writes one line per property in reflection order. The text loader reads
@@ -2228,7 +2227,7 @@ namespace PSU_Load_Calculation
                     // format has to be made in both.
                     if (CL_Filepath.Substring(CL_Filepath.Length - 3) == "str")
                     {
-                        TextReader tr = new StreamReader(openFileDialog.FileName);
+                        using TextReader tr = new StreamReader(openFileDialog.FileName);
                         _CL_Tests_Class_Load_List.ClearAll();
                         // Seven lines per row plus fifteen settings lines, as in the drop handler.
                         var lineCount = (File.ReadLines(openFileDialog.FileName).Count() - 15) / 7;

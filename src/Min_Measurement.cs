@@ -117,6 +117,12 @@ namespace PSU_Load_Calculation
                 Amps_33V = 0;
                 Amps_VSB = 0;
 
+                Watts_Main1 = 0;
+                Watts_Main2 = 0;
+                Watts_5V = 0;
+                Watts_33V = 0;
+                Watts_VSB = 0;
+
                 Ripple_Main1 = 0;
                 Ripple_Main2 = 0;
                 Ripple_5V = 0;
@@ -259,6 +265,12 @@ namespace PSU_Load_Calculation
             Amps_33V = 0;
             Amps_VSB = 0;
 
+            Watts_Main1 = 0;
+            Watts_Main2 = 0;
+            Watts_5V = 0;
+            Watts_33V = 0;
+            Watts_VSB = 0;
+
             Ripple_Main1 = 0;
             Ripple_Main2 = 0;
             Ripple_5V = 0;
@@ -395,6 +407,12 @@ namespace PSU_Load_Calculation
             Amps_5V = 0;
             Amps_33V = 0;
             Amps_VSB = 0;
+
+            Watts_Main1 = 0;
+            Watts_Main2 = 0;
+            Watts_5V = 0;
+            Watts_33V = 0;
+            Watts_VSB = 0;
 
             Ripple_Main1 = 0;
             Ripple_Main2 = 0;

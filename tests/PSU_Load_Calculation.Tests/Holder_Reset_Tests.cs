@@ -41,6 +41,18 @@ namespace PSU_Load_Calculation.Tests
             Assert.Equal(3, levels.Count);
             Assert.Equal(0, levels.VSB);
 
+            // The min, max and average holders clear their per-rail watts too, so no stale
+            // extreme from an earlier run survives a reset.
+            var max = new Max_Measurement { Watts_Main1 = 310 };
+            var min = new Min_Measurement { Watts_5V = 20 };
+            var avg = new AVG_Measurement { Watts_VSB = 12 };
+            max.Initialize();
+            min.Initialize();
+            avg.Initialize();
+            Assert.Equal(0, max.Watts_Main1);
+            Assert.Equal(0, min.Watts_5V);
+            Assert.Equal(0, avg.Watts_VSB);
+
             var transient = new Transient_Load_Calculation();
             transient.Initialize();
             Assert.Equal(0, transient.Transient_Power_Te_100us);

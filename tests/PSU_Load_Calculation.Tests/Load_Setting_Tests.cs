@@ -39,13 +39,14 @@ namespace PSU_Load_Calculation.Tests
         }
 
         [Fact]
-        public void Initialize_Selects_Power_Mode_And_High_Range_And_Clears_Totals()
+        public void Initialize_Selects_Power_Mode_And_High_Range_And_Clears_Levels_And_Totals()
         {
             var settings = new Load_Setting
             {
                 Load_Mode_Current = true,
                 Load_Mode_Impedance = true,
                 Load_Range_Mid = true,
+                Load_Level1d = 4,
                 Total_Load_Main_Rail1 = 5,
                 Total_Load_VSB_Rail = 2,
                 Total_Load = 9
@@ -57,6 +58,7 @@ namespace PSU_Load_Calculation.Tests
             Assert.False(settings.Load_Mode_Current || settings.Load_Mode_Resistance || settings.Load_Mode_Impedance);
             Assert.True(settings.Load_Range_High);
             Assert.False(settings.Load_Range_Mid || settings.Load_Range_Low);
+            Assert.Equal(0, settings.Load_Level1d);
             Assert.Equal(0, settings.Total_Load_Main_Rail1);
             Assert.Equal(0, settings.Total_Load_VSB_Rail);
             Assert.Equal(0, settings.Total_Load);
