@@ -1384,9 +1384,9 @@ namespace PSU_Load_Calculation
             out double load5VSB_Intel)
         {
             double Max_Power_PSU, Max_Power_Main_Rail, Max_Power_Minor_Rails, Rail_5V_Max_Amps, Rail_33V_Max_Amps, Rail_12V1_Max_Amps, Rail_12V2_Max_Amps, VSB_Rail_Max_Amps, Main_Voltage,
-                n_if_limited_by_sustained_oppu, n_if_limited_by_short_oppd;
-            double load12V1_if_limited_by_short = 0, load12V2_if_limited_by_short = 0, load5V_if_limited_by_short = 0, load3V_if_limited_by_short = 0;
-            double load12V1_if_limited_by_sustained = 0, load12V2_if_limited_by_sustained = 0, load5V_if_limited_by_sustained = 0, load3V_if_limited_by_sustained = 0;
+                n_test1_main_rails, n_test1_minor_rails;
+            double load12V1_test1 = 0, load12V2_test1 = 0, load5V_test1 = 0, load3V_test1 = 0;
+            double load12V1_test2 = 0, load12V2_test2 = 0, load5V_test2 = 0, load3V_test2 = 0;
             double load12V1_result, load12V2_result, load5V_result, load3V_result, load5VSB_result;
 
             try
@@ -1416,38 +1416,38 @@ namespace PSU_Load_Calculation
                 // This ratio compares rated power with what both main rails could draw at full
                 // current. For 500 W and 40 A + 40 A at 12 V it is 500 / 960 = 0.52, so each main
                 // rail is scaled to 20.8 A. At 1 or above, the rails keep their full rating.
-                n_if_limited_by_sustained_oppu = Max_Power_PSU / ((Rail_12V1_Max_Amps + Rail_12V2_Max_Amps) * Main_Voltage);
+                n_test1_main_rails = Max_Power_PSU / ((Rail_12V1_Max_Amps + Rail_12V2_Max_Amps) * Main_Voltage);
                 // The same scaling is applied to the minor rails against Minor Rails Max Power.
                 // For 100 W against 20 A at 5 V plus 20 A at 3.3 V (166 W), both minor rails are
                 // scaled by 0.60.
-                n_if_limited_by_short_oppd = Max_Power_Minor_Rails / (Rail_5V_Max_Amps * Rail_5V_Voltage + Rail_33V_Max_Amps * Rail_33V_Voltage);
+                n_test1_minor_rails = Max_Power_Minor_Rails / (Rail_5V_Max_Amps * Rail_5V_Voltage + Rail_33V_Max_Amps * Rail_33V_Voltage);
 
-                if (n_if_limited_by_sustained_oppu < 1)
+                if (n_test1_main_rails < 1)
                 {
-                    load12V1_if_limited_by_short = Rail_12V1_Max_Amps * n_if_limited_by_sustained_oppu;
-                    load12V2_if_limited_by_short = Rail_12V2_Max_Amps * n_if_limited_by_sustained_oppu;
+                    load12V1_test1 = Rail_12V1_Max_Amps * n_test1_main_rails;
+                    load12V2_test1 = Rail_12V2_Max_Amps * n_test1_main_rails;
                 }
-                else if (n_if_limited_by_sustained_oppu >= 1)
+                else if (n_test1_main_rails >= 1)
                 {
-                    load12V1_if_limited_by_short = Rail_12V1_Max_Amps;
-                    load12V2_if_limited_by_short = Rail_12V2_Max_Amps;
-                }
-
-                if (n_if_limited_by_short_oppd < 1)
-                {
-                    load5V_if_limited_by_short = Rail_5V_Max_Amps * n_if_limited_by_short_oppd;
-                    load3V_if_limited_by_short = Rail_33V_Max_Amps * n_if_limited_by_short_oppd;
-                }
-                else if (n_if_limited_by_short_oppd >= 1)
-                {
-                    load5V_if_limited_by_short = Rail_5V_Max_Amps;
-                    load3V_if_limited_by_short = Rail_33V_Max_Amps;
+                    load12V1_test1 = Rail_12V1_Max_Amps;
+                    load12V2_test1 = Rail_12V2_Max_Amps;
                 }
 
-                double Total_Load_PSU_Main_Rail1 = load12V1_if_limited_by_short * Main_Voltage;
-                double Total_Load_PSU_Main_Rail2 = load12V2_if_limited_by_short * Main_Voltage;
-                double Total_Load_PSU_5V = load5V_if_limited_by_short * Rail_5V_Voltage;
-                double Total_Load_PSU_33V = load3V_if_limited_by_short * Rail_33V_Voltage;
+                if (n_test1_minor_rails < 1)
+                {
+                    load5V_test1 = Rail_5V_Max_Amps * n_test1_minor_rails;
+                    load3V_test1 = Rail_33V_Max_Amps * n_test1_minor_rails;
+                }
+                else if (n_test1_minor_rails >= 1)
+                {
+                    load5V_test1 = Rail_5V_Max_Amps;
+                    load3V_test1 = Rail_33V_Max_Amps;
+                }
+
+                double Total_Load_PSU_Main_Rail1 = load12V1_test1 * Main_Voltage;
+                double Total_Load_PSU_Main_Rail2 = load12V2_test1 * Main_Voltage;
+                double Total_Load_PSU_5V = load5V_test1 * Rail_5V_Voltage;
+                double Total_Load_PSU_33V = load3V_test1 * Rail_33V_Voltage;
 
                 // This second pass rescales all four rails together so that their combined watts
                 // fit rated power after each group has been capped on its own.
@@ -1455,23 +1455,23 @@ namespace PSU_Load_Calculation
 
                 if (n_test2 < 1)
                 {
-                    load12V1_if_limited_by_sustained = load12V1_if_limited_by_short * n_test2;
-                    load12V2_if_limited_by_sustained = load12V2_if_limited_by_short * n_test2;
-                    load5V_if_limited_by_sustained = load5V_if_limited_by_short * n_test2;
-                    load3V_if_limited_by_sustained = load3V_if_limited_by_short * n_test2;
+                    load12V1_test2 = load12V1_test1 * n_test2;
+                    load12V2_test2 = load12V2_test1 * n_test2;
+                    load5V_test2 = load5V_test1 * n_test2;
+                    load3V_test2 = load3V_test1 * n_test2;
                 }
                 else if (n_test2 >= 1)
                 {
-                    load12V1_if_limited_by_sustained = load12V1_if_limited_by_short;
-                    load12V2_if_limited_by_sustained = load12V2_if_limited_by_short;
-                    load5V_if_limited_by_sustained = load5V_if_limited_by_short;
-                    load3V_if_limited_by_sustained = load3V_if_limited_by_short;
+                    load12V1_test2 = load12V1_test1;
+                    load12V2_test2 = load12V2_test1;
+                    load5V_test2 = load5V_test1;
+                    load3V_test2 = load3V_test1;
                 }
 
-                Total_Load_PSU_Main_Rail1 = load12V1_if_limited_by_sustained * Main_Voltage;
-                Total_Load_PSU_Main_Rail2 = load12V2_if_limited_by_sustained * Main_Voltage;
-                Total_Load_PSU_5V = load5V_if_limited_by_sustained * Rail_5V_Voltage;
-                Total_Load_PSU_33V = load3V_if_limited_by_sustained * Rail_33V_Voltage;
+                Total_Load_PSU_Main_Rail1 = load12V1_test2 * Main_Voltage;
+                Total_Load_PSU_Main_Rail2 = load12V2_test2 * Main_Voltage;
+                Total_Load_PSU_5V = load5V_test2 * Rail_5V_Voltage;
+                Total_Load_PSU_33V = load3V_test2 * Rail_33V_Voltage;
 
                 // This third pass adds the full VSB rail wattage before scaling. VSB is therefore
                 // shrunk by the same factor as the others, rather than being kept whole.
@@ -1481,18 +1481,18 @@ namespace PSU_Load_Calculation
                 {
                     // Percentage is the share of rated power requested by the caller. For the 2%
                     // test at 500 W with a 10 W level it is 10 / 500 = 0.02.
-                    load12V1_result = load12V1_if_limited_by_sustained * n_test3 * Percentage;
-                    load12V2_result = load12V2_if_limited_by_sustained * n_test3 * Percentage;
-                    load5V_result = load5V_if_limited_by_sustained * n_test3 * Percentage;
-                    load3V_result = load3V_if_limited_by_sustained * n_test3 * Percentage;
+                    load12V1_result = load12V1_test2 * n_test3 * Percentage;
+                    load12V2_result = load12V2_test2 * n_test3 * Percentage;
+                    load5V_result = load5V_test2 * n_test3 * Percentage;
+                    load3V_result = load3V_test2 * n_test3 * Percentage;
                     load5VSB_result = VSB_Rail_Max_Amps * n_test3 * Percentage;
                 }
                 else if (n_test3 >= 1)
                 {
-                    load12V1_result = load12V1_if_limited_by_sustained * Percentage;
-                    load12V2_result = load12V2_if_limited_by_sustained * Percentage;
-                    load5V_result = load5V_if_limited_by_sustained * Percentage;
-                    load3V_result = load3V_if_limited_by_sustained * Percentage;
+                    load12V1_result = load12V1_test2 * Percentage;
+                    load12V2_result = load12V2_test2 * Percentage;
+                    load5V_result = load5V_test2 * Percentage;
+                    load3V_result = load3V_test2 * Percentage;
                     load5VSB_result = VSB_Rail_Max_Amps * Percentage;
                 }
 
