@@ -1881,31 +1881,29 @@ namespace PSU_Load_Calculation
                 var Max_Power_Minor_Rails_Minimum = Convert.ToDouble(Minor_Rails_min_load_CL_tests.Text, CultureInfo.InvariantCulture);
 
                 var VSB_Step = Convert.ToDouble(VSB_Mode_Step_CL_Tests.Text, CultureInfo.InvariantCulture);
-                // This holds the same value as VSB_Step and is not used afterwards.
-                var STB_MinValue = Convert.ToDouble(VSB_Mode_Step_CL_Tests.Text, CultureInfo.InvariantCulture);
 
                 var OPP_Test_Percentage = Convert.ToDouble(OPP_Threshold_CL_Tests.Text, CultureInfo.InvariantCulture) / 100;
 
-                double Max_Power_Main_Rail_ = 0, Max_Power_Minor_Rails_5V_ = 0, Max_Power_Minor_Rails_33V_ = 0;
+                double Max_Power_Main_Rail_Range = 0, Max_Power_Minor_Rails_5V_Range = 0, Max_Power_Minor_Rails_33V_Range = 0;
                 var VSB_Rail_Load = Convert.ToDouble(VSB_Rail_Watts_CL_tests.Text, CultureInfo.InvariantCulture);
                 if (mode == 1)
                 {
                     // Mode 1 sweeps each main rail from its minimum up to half the main-rail
                     // power. The range is that half minus the minimum: 400 W with a 10 W minimum
                     // gives 190 W.
-                    Max_Power_Main_Rail_ = Max_Power_Main_Rail / 2d - Max_Power_Main_Rail_Minimum;
+                    Max_Power_Main_Rail_Range = Max_Power_Main_Rail / 2d - Max_Power_Main_Rail_Minimum;
                     // The minor-rail power is split 3/5 to 5 V and 2/5 to 3.3 V: 100 W gives 60 W
                     // and 40 W, each less the minimum.
-                    Max_Power_Minor_Rails_5V_ = Max_Power_Minor_Rails / 5d * 3d - Max_Power_Minor_Rails_Minimum;
-                    Max_Power_Minor_Rails_33V_ = Max_Power_Minor_Rails / 5d * 2d - Max_Power_Minor_Rails_Minimum;
+                    Max_Power_Minor_Rails_5V_Range = Max_Power_Minor_Rails / 5d * 3d - Max_Power_Minor_Rails_Minimum;
+                    Max_Power_Minor_Rails_33V_Range = Max_Power_Minor_Rails / 5d * 2d - Max_Power_Minor_Rails_Minimum;
                 }
                 else if (mode == 2)
                 {
                     // Mode 2 starts each main rail at half the main-rail power and sweeps upward
                     // toward the OPP threshold share of rated power.
-                    Max_Power_Main_Rail_ = (Total_Load_PSU * OPP_Test_Percentage - Max_Power_Minor_Rails) / 2d;
-                    Max_Power_Minor_Rails_5V_ = Max_Power_Minor_Rails / 5d * 3d;
-                    Max_Power_Minor_Rails_33V_ = Max_Power_Minor_Rails / 5d * 2d;
+                    Max_Power_Main_Rail_Range = (Total_Load_PSU * OPP_Test_Percentage - Max_Power_Minor_Rails) / 2d;
+                    Max_Power_Minor_Rails_5V_Range = Max_Power_Minor_Rails / 5d * 3d;
+                    Max_Power_Minor_Rails_33V_Range = Max_Power_Minor_Rails / 5d * 2d;
                 }
 
                 var Max_Power_Main_Rail_Step = Convert.ToDouble(Rail_1_2_step_Watts_CL_tests.Text, CultureInfo.InvariantCulture);
@@ -1922,11 +1920,11 @@ namespace PSU_Load_Calculation
                     // 10. A zero step gives infinity, which throws OverflowException. That is
                     // caught here, and the counts stay 0, so only the zero row and the first
                     // combination are built.
-                    Total_Max_Power_Main_Loads_CL_Test = Convert.ToInt32(Max_Power_Main_Rail_ / Max_Power_Main_Rail_Step);
+                    Total_Max_Power_Main_Loads_CL_Test = Convert.ToInt32(Max_Power_Main_Rail_Range / Max_Power_Main_Rail_Step);
                     Total_Max_Power_Minor_Loads_5V_CL_Test =
-                        Convert.ToInt32(Max_Power_Minor_Rails_5V_ / Max_Power_Minor_Rails_Step);
+                        Convert.ToInt32(Max_Power_Minor_Rails_5V_Range / Max_Power_Minor_Rails_Step);
                     Total_Max_Power_Minor_Loads_33V_CL_Test =
-                        Convert.ToInt32(Max_Power_Minor_Rails_33V_ / Max_Power_Minor_Rails_Step);
+                        Convert.ToInt32(Max_Power_Minor_Rails_33V_Range / Max_Power_Minor_Rails_Step);
                     // Power_STB comes from the VSB Max Amps box, while the step comes from the VSB
                     // mode step box.
                     Total_STB_CL_Test = Convert.ToInt32(Power_STB / VSB_Step);
