@@ -40,7 +40,7 @@ namespace PSU_Load_Calculation
         public List<TextBox> Load_Levels_VSB = [];
 
         private string savesPath = null;
-        private string savesPath1 = null;
+        private string autosavesPath = null;
 
         public static Load_Setting Load_Settings = new Load_Setting();
         public static Transient_Load_Calculation _Transient_Load_Calculation = new Transient_Load_Calculation();
@@ -1837,7 +1837,7 @@ namespace PSU_Load_Calculation
                 for (int row = 2; row <= rowCount; row++)
                 {
                     int col = 0;
-                    CL_Tests_Class_Load _dobj = new CL_Tests_Class_Load();
+                    CL_Tests_Class_Load CL_Row = new CL_Tests_Class_Load();
                     // Columns are matched to properties by reflection order, the same order the
                     // export uses, not by header text. An empty cell makes Value null and throws,
                     // stopping the load part-way with the rows read so far kept.
@@ -1845,11 +1845,11 @@ namespace PSU_Load_Calculation
                     {
                         col += 1;
                         if (prop.Name == "Count")
-                            prop.SetValue(_dobj, Convert.ToInt32(wsTest.Cells[row, col].Value.ToString()));
+                            prop.SetValue(CL_Row, Convert.ToInt32(wsTest.Cells[row, col].Value.ToString()));
                         else
-                            prop.SetValue(_dobj, Convert.ToDouble(wsTest.Cells[row, col].Value.ToString()));
+                            prop.SetValue(CL_Row, Convert.ToDouble(wsTest.Cells[row, col].Value.ToString()));
                     }
-                    _CL_Tests_Class_Load_List.Add(_dobj);
+                    _CL_Tests_Class_Load_List.Add(CL_Row);
                 }
             }
             catch (Exception ex)
@@ -2058,9 +2058,9 @@ namespace PSU_Load_Calculation
 
                 if (Debug_Mode == true)
                 {
-                    foreach (var _structure in _CL_Tests_Class_Load_List)
+                    foreach (var CL_Row in _CL_Tests_Class_Load_List)
                     {
-                        Console.WriteLine(PrintAllProperties_Of_A_Class_Of_Objects(_structure));
+                        Console.WriteLine(PrintAllProperties_Of_A_Class_Of_Objects(CL_Row));
                     }
                 }
             }
@@ -2103,20 +2103,19 @@ namespace PSU_Load_Calculation
             {
                 EnsureSavesTestsPathExists();
                 var dt = DateTime.Now;
-                string Date = "dd,MM,yyyy,HH,mm,ss";
+                string Date_Format = "dd,MM,yyyy,HH,mm,ss";
                 // The file name holds the date and time with commas as separators, so saves sort
                 // by day first, not by time.
-                using TextWriter tw_files = new StreamWriter(Application.StartupPath + @"\saves\_Date_" + dt.ToString(Date) + ".str");
+                using TextWriter tw_files = new StreamWriter(Application.StartupPath + @"\saves\_Date_" + dt.ToString(Date_Format) + ".str");
 
-                var test = typeof(CL_Tests_Class_Load);
                 // Each row writes one line per property in reflection order. The text loader reads
                 // seven lines per row, so the property count and order must stay in step with it.
-                foreach (CL_Tests_Class_Load _structure in _CL_Tests_Class_Load_List)
+                foreach (CL_Tests_Class_Load CL_Row in _CL_Tests_Class_Load_List)
                 {
-                    // Get each property name and value for the current structure object
-                    foreach (var property in test.GetProperties())
+                    // Get each property name and value for the current row
+                    foreach (var property in typeof(CL_Tests_Class_Load).GetProperties())
                     {
-                        tw_files.WriteLine(Convert.ToString(property.GetValue(_structure, null), CultureInfo.InvariantCulture));
+                        tw_files.WriteLine(Convert.ToString(property.GetValue(CL_Row, null), CultureInfo.InvariantCulture));
                     }
                 }
 
@@ -2158,7 +2157,7 @@ namespace PSU_Load_Calculation
             {
                 EnsureSavesTestsPathExists();
                 var dt = DateTime.Now;
-                string Date = "dd,MM,yyyy,HH,mm,ss";
+                string Date_Format = "dd,MM,yyyy,HH,mm,ss";
 
                 int iRow = 1, iCol = 1;
 
@@ -2167,24 +2166,22 @@ namespace PSU_Load_Calculation
                     p.Workbook.Properties.Author = "Cydelin";
                     p.Workbook.Properties.Title = "CL Loads List";
                     p.Workbook.Properties.Created = DateTime.Now;
-                    var ws2 = p.Workbook.Worksheets.Add("CL Load Combinations");
+                    var ws = p.Workbook.Worksheets.Add("CL Load Combinations");
                     foreach (DataGridColumn column in CL_Tests_DataGrid.Columns)
                     {
-                        ws2.Cells[iRow, iCol].Value = (column.Header).ToString();
+                        ws.Cells[iRow, iCol].Value = column.Header.ToString();
                         iCol++;
                     }
 
                     iCol = 1;
                     iRow = 2;
 
-                    var test = typeof(CL_Tests_Class_Load);
-
-                    foreach (CL_Tests_Class_Load _structure in _CL_Tests_Class_Load_List)
+                    foreach (CL_Tests_Class_Load CL_Row in _CL_Tests_Class_Load_List)
                     {
-                        // Get each property name and value for the current structure object
-                        foreach (var property in test.GetProperties())
+                        // Get each property name and value for the current row
+                        foreach (var property in typeof(CL_Tests_Class_Load).GetProperties())
                         {
-                            ws2.Cells[iRow, iCol].Value = property.GetValue(_structure, null);
+                            ws.Cells[iRow, iCol].Value = property.GetValue(CL_Row, null);
                             iCol++;
                         }
 
@@ -2192,7 +2189,7 @@ namespace PSU_Load_Calculation
                         iCol = 1;
                     }
 
-                    FileInfo fi_savetest = new FileInfo(Application.StartupPath + @"\saves\_Date_" + dt.ToString(Date) + ".xlsx");
+                    FileInfo fi_savetest = new FileInfo(Application.StartupPath + @"\saves\_Date_" + dt.ToString(Date_Format) + ".xlsx");
                     p.SaveAs(fi_savetest);
                 }
             }
@@ -2306,7 +2303,7 @@ namespace PSU_Load_Calculation
             // Both folders are rebuilt from the executable's folder on each call. Creating a
             // folder that already exists is skipped.
             savesPath = Application.StartupPath + @"\saves\";
-            savesPath1 = Application.StartupPath + @"\saves\" + @"\Autosaves";
+            autosavesPath = Application.StartupPath + @"\saves\" + @"\Autosaves";
             try
             {
                 if (!Directory.Exists(savesPath))
@@ -2314,9 +2311,9 @@ namespace PSU_Load_Calculation
                     Directory.CreateDirectory(savesPath);
                 }
 
-                if (!Directory.Exists(savesPath1))
+                if (!Directory.Exists(autosavesPath))
                 {
-                    Directory.CreateDirectory(savesPath1);
+                    Directory.CreateDirectory(autosavesPath);
                 }
             }
             catch (Exception ex)
