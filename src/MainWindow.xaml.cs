@@ -1740,9 +1740,9 @@ namespace PSU_Load_Calculation
 		                    // A text save is seven lines per row followed by fifteen settings
 		                    // lines. A 50-line file gives (50 - 15) / 7 = 5 rows, and integer
 		                    // division drops any partial row.
-		                    var lineCount = (File.ReadLines(CL_Filepath).Count() - 15) / 7;
+		                    var rowCount = (File.ReadLines(CL_Filepath).Count() - 15) / 7;
 
-		                    for (int i = 0; i < lineCount; i++)
+		                    for (int i = 0; i < rowCount; i++)
 		                    {
 			                    int n;
 			                    if (CLFile_Version == 0)
@@ -2207,7 +2207,7 @@ namespace PSU_Load_Calculation
             Load_CL_DataGrid(0);
         }
 
-        private void Load_CL_DataGrid(int test)
+        private void Load_CL_DataGrid(int CLFile_Version)
         {
             var openFileDialog = new OpenFileDialog();
             try
@@ -2225,14 +2225,14 @@ namespace PSU_Load_Calculation
                         using TextReader tr = new StreamReader(openFileDialog.FileName);
                         _CL_Tests_Class_Load_List.ClearAll();
                         // Seven lines per row plus fifteen settings lines, as in the drop handler.
-                        var lineCount = (File.ReadLines(openFileDialog.FileName).Count() - 15) / 7;
+                        var rowCount = (File.ReadLines(openFileDialog.FileName).Count() - 15) / 7;
 
-                        for (int i = 0; i < lineCount; i++)
+                        for (int i = 0; i < rowCount; i++)
                         {
                             int n;
-                            // test is always 0 from the Load button, so every row is added,
-                            // including the zero row.
-                            if (test == 0)
+                            // CLFile_Version is always 0 from the Load button, so every row is
+                            // added, including the zero row.
+                            if (CLFile_Version == 0)
                             {
                                 n = Convert.ToInt32(tr.ReadLine(), CultureInfo.InvariantCulture);
                             }
@@ -2248,7 +2248,7 @@ namespace PSU_Load_Calculation
                             var CL_Load_STB = Convert.ToDouble(tr.ReadLine(), CultureInfo.InvariantCulture);
                             var CL_Total_Load = Convert.ToDouble(tr.ReadLine(), CultureInfo.InvariantCulture);
 
-                            if (test == 0 || (test > 0 && i > 0))
+                            if (CLFile_Version == 0 || (CLFile_Version > 0 && i > 0))
                             {
                                 _CL_Tests_Class_Load_List.Add(new CL_Tests_Class_Load
                                 {
